@@ -57,6 +57,8 @@ public static class Stage
 		Script = (MonoBehaviour)go.AddComponent(type);
 		for (int k = 0; k < sprites.Length; k++)
 			type.GetField(SpriteNames[k] + "S").SetValue(Script, sprites[k]);
+		if (!play2)
+			go.AddComponent<DiChuyenScript>();
 		Frame();
 		return Script;
 	}

@@ -2656,9 +2656,9 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 
 
 
-		// Nothing in this script sets KTChuyenNguoc. When another script sets it, every button is
-		// raised by kc, and the four buttons of group NhomBi are reset to the bottom row position
-		// Vt3Day1 as white tiles, ending the run.
+		// DiChuyenScript sets KTChuyenNguoc when a row that still holds a black tile comes down to
+		// Button100. Every button is then raised by kc, and the four buttons of group NhomBi are
+		// reset to the bottom row position Vt3Day1 as white tiles, ending the run.
 		if (KTChuyenNguoc)
 		{
 			for (int i = 1; i < 21; i++)
@@ -2684,6 +2684,7 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 			KetThuc = true;
 			BDDemBlink = Time.time;
 			KTBlink = true;
+			PlayFail();
 		}
 
 		if (KTHighScore)

@@ -2685,6 +2685,7 @@ public class Play3Script : MonoBehaviour
 			KetThuc = true;
             BDDemBlink = Time.time;
             KTBlink = true;
+            PlayFail();
 			
 		}
 

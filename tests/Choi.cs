@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Linq;
 using Stubs;
 using UnityEngine;
@@ -6,18 +8,55 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Starts a scene through the example's layout, with what a menu leaves in PlayerPrefs.</summary>
+/// <summary>Starts and plays a scene through the example's layout, as a player would.</summary>
 static class Choi
 {
-	public static T Load<T>(params (string key, int value)[] prefs) where T : MonoBehaviour
+	/// <summary>The order of the songs' note letters: letter k sounds file k + 1 of the sample set.</summary>
+	const string NoteOrder = "1!2@34$5%6^78*9(0qQwWeErtTyYuiIoOpPasSdDfgGhHjJklLzZxcCvVbBnmM?";
+
+	/// <summary>Loads the scene with what a menu leaves in PlayerPrefs.</summary>
+	public static dynamic Load(string scene, params (string key, int value)[] prefs)
 	{
 		Stage.Reset();
 		foreach (var (key, value) in prefs)
 			PlayerPrefs.SetInt(key, value);
-		return (T)Stage.Load(typeof(T).Name.Replace("Script", ""));
+		return Stage.Load(scene);
 	}
+
+	public static T Load<T>(params (string key, int value)[] prefs) where T : MonoBehaviour =>
+		(T)Load(typeof(T).Name.Replace("Script", ""), prefs);
 
 	/// <summary>The files sounded since the log held <paramref name="from"/> entries.</summary>
 	public static List<string> Sounds(int from = 0) =>
 		Host.Log.Skip(from).Where(e => e.StartsWith("sound ")).Select(e => e.Substring(6)).ToList();
+
+	/// <summary>The g-sample files of the first steps of song n as the scene's script writes it.</summary>
+	public static List<string> Notes(string scene, int n, int steps)
+	{
+		Type type = typeof(Stage).Assembly.GetType(scene + "Script");
+		string[] song = (string[])type.GetField("Bai" + n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Activator.CreateInstance(type));
+		return song.Take(steps).SelectMany(b => b).Select(c => "g" + (NoteOrder.IndexOf(c) + 1) + ".wav").ToList();
+	}
+
+	public static float Y(int button) => GameObject.Find("Button" + button).transform.position.y;
+
+	/// <summary>The black tiles of the lowest row that has one (none if no row has).</summary>
+	public static int[] LowestBlack()
+	{
+		Sprite black = ((dynamic)Stage.Script).BlackS;
+		return Enumerable.Range(0, 5).Select(r => Enumerable.Range(4 * r + 1, 4).Where(n => GameObject.Find("Button" + n) != null && Stage.Tile(n) == black).ToArray())
+			.Where(row => row.Length > 0).OrderBy(row => Y(row[0])).FirstOrDefault(new int[0]);
+	}
+
+	/// <summary>Taps the lowest black tile(s) once they are on the screen, then waits a little.</summary>
+	public static int TapLowest()
+	{
+		while (LowestBlack().Length == 0 || Y(LowestBlack()[0]) > Screen.height)
+			Stage.Wait(0.05f);
+		int[] tiles = LowestBlack();
+		foreach (int n in tiles)
+			Stage.Tap(n);
+		Stage.Wait(0.1f);
+		return tiles.Length;
+	}
 }
