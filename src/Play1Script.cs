@@ -298,7 +298,7 @@ public Sprite BlackS;
 			}
 			if (PlayerPrefs.GetInt("Un10") == 0)
 			{
-				if (PlayerPrefs.GetInt("HighScorePlay2") < 300 || PlayerPrefs.GetInt("HighScorePlay3") < 300)
+				if (PlayerPrefs.GetInt("HighScorePlay2", 9999) < 300 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 300)
 				{
 					PlayerPrefs.SetInt("Un10", 1);
 
@@ -311,7 +311,7 @@ public Sprite BlackS;
 			}
 			if (PlayerPrefs.GetInt("Un11") == 0)
 			{
-				if (PlayerPrefs.GetInt("HighScorePlay2") < 200 || PlayerPrefs.GetInt("HighScorePlay3") < 200)
+				if (PlayerPrefs.GetInt("HighScorePlay2", 9999) < 200 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 200)
 				{
 					PlayerPrefs.SetInt("Un11", 1);
 
@@ -376,7 +376,7 @@ public Sprite BlackS;
 
 
 		Text HSTEXT = EasyGO.GetComponent<Text>();
-		HSTEXT.text = "BEST SCORE: " + PlayerPrefs.GetInt("HIGHSCORE").ToString();
+		HSTEXT.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
 
 		HSTEXT = ScoreGO.GetComponent<Text>();
 		HSTEXT.text = "";

@@ -481,8 +481,8 @@ public class Play2Script : MonoBehaviour
             MoThanhTich("Un9", PlayerPrefs.GetInt("HighScorePlay0") > 600 || PlayerPrefs.GetInt("HighScorePlay1") > 600, "ACHIEVEMENT_ID_9");
             // Achievements 10 and 11 compare with "<", matching the scoring rule that a lower
             // Play2/Play3 score is better.
-            MoThanhTich("Un10", PlayerPrefs.GetInt("HighScorePlay2") < 300 || PlayerPrefs.GetInt("HighScorePlay3") < 300, "ACHIEVEMENT_ID_10");
-            MoThanhTich("Un11", PlayerPrefs.GetInt("HighScorePlay2") < 200 || PlayerPrefs.GetInt("HighScorePlay3") < 200, "ACHIEVEMENT_ID_11");
+            MoThanhTich("Un10", PlayerPrefs.GetInt("HighScorePlay2", 9999) < 300 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 300, "ACHIEVEMENT_ID_10");
+            MoThanhTich("Un11", PlayerPrefs.GetInt("HighScorePlay2", 9999) < 200 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 200, "ACHIEVEMENT_ID_11");
         }
 
         CanWait = GameObject.Find("CanvasWait").GetComponent<Canvas>();
@@ -524,8 +524,8 @@ public class Play2Script : MonoBehaviour
         imageGO.sprite = RedS;
         Text textGO = EasyGO.GetComponent<Text>();
         // A stored value of 9999 or more is shown as no best score yet.
-        if (PlayerPrefs.GetInt(HIGHSCORE) < 9999)
-            textGO.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
+        if (PlayerPrefs.GetInt(HIGHSCORE, 9999) < 9999)
+            textGO.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE, 9999).ToString();
         else
             textGO.text = "BEST SCORE: ---";
         textGO = ScoreGO.GetComponent<Text>();
@@ -872,7 +872,7 @@ public class Play2Script : MonoBehaviour
             // A new best needs a stored value strictly greater than CrScore, since a lower score
             // is better. CrScore still holds the value from the last Update, and CS no longer
             // changes once KetThuc is set.
-            if (PlayerPrefs.GetInt(HIGHSCORE) > CrScore)
+            if (PlayerPrefs.GetInt(HIGHSCORE, 9999) > CrScore)
             {
                 PlayerPrefs.SetInt(HIGHSCORE, CrScore);
                 KTHighScore = true;
@@ -890,7 +890,7 @@ public class Play2Script : MonoBehaviour
                 imi = ImageGO.GetComponent<Image>();
                 imi.sprite = GreenS;
                 Text textBest = EasyGO.GetComponent<Text>();
-                textBest.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
+                textBest.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE, 9999).ToString();
                 textBest = ScoreGO.GetComponent<Text>();
                 textBest.text = CrScore.ToString();
             }

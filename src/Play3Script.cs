@@ -713,11 +713,9 @@ public class Play3Script : MonoBehaviour
 					});
 				}
 			}
-			// These two use "less than" on the saved scores, so a mode that has never been played,
-			// with a stored 0, meets them.
 			if (PlayerPrefs.GetInt("Un10") == 0)
 			{
-				if (PlayerPrefs.GetInt("HighScorePlay2") < 300 || PlayerPrefs.GetInt("HighScorePlay3") < 300)
+				if (PlayerPrefs.GetInt("HighScorePlay2", 9999) < 300 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 300)
 				{
 					PlayerPrefs.SetInt("Un10",1);
 					Social.ReportProgress("ACHIEVEMENT_ID_10", 100.0f, (bool success) => {
@@ -726,7 +724,7 @@ public class Play3Script : MonoBehaviour
 			}
 			if (PlayerPrefs.GetInt("Un11") == 0)
 			{
-				if (PlayerPrefs.GetInt("HighScorePlay2") < 200 || PlayerPrefs.GetInt("HighScorePlay3") < 200)
+				if (PlayerPrefs.GetInt("HighScorePlay2", 9999) < 200 || PlayerPrefs.GetInt("HighScorePlay3", 9999) < 200)
 				{
 					PlayerPrefs.SetInt("Un11",1);
 					Social.ReportProgress("ACHIEVEMENT_ID_11", 100.0f, (bool success) => {
@@ -783,7 +781,7 @@ public class Play3Script : MonoBehaviour
 		
 		
 		Text textgo = EasyGO.GetComponent<Text>();
-		textgo.text = "BEST SCORE: " + PlayerPrefs.GetInt("HIGHSCORE").ToString();
+		textgo.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
 		
 		textgo = ScoreGO.GetComponent<Text>();
 		textgo.text = "";
