@@ -463,7 +463,8 @@ public class Play2Script : MonoBehaviour
     /// </summary>
     void Start()
     {
-        AdmobVNTIS._showBanner();
+        if (PlayerPrefs.GetInt("DaNoAds") == 0)
+            AdmobVNTIS._showBanner();
         kthienqc = false;
         if (PlayerPrefs.GetInt("DaLogin") == 1)
         {

@@ -602,7 +602,8 @@ public class Play3Script : MonoBehaviour
 	/// </summary>
 	void Start()
 	{
-		AdmobVNTIS._showBanner();
+		if (PlayerPrefs.GetInt("DaNoAds") == 0)
+			AdmobVNTIS._showBanner();
 		kthienqc = false;
 		
 		if (PlayerPrefs.GetInt("EasyMode") == 1)

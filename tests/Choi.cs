@@ -30,13 +30,16 @@ static class Choi
 	public static List<string> Sounds(int from = 0) =>
 		Host.Log.Skip(from).Where(e => e.StartsWith("sound ")).Select(e => e.Substring(6)).ToList();
 
-	/// <summary>The g-sample files of the first steps of song n as the scene's script writes it.</summary>
-	public static List<string> Notes(string scene, int n, int steps)
+	/// <summary>A field of the scene's script as written (a song Bai1.., a title TenBai1.., subject, body).</summary>
+	public static T Written<T>(string scene, string field)
 	{
 		Type type = typeof(Stage).Assembly.GetType(scene + "Script");
-		string[] song = (string[])type.GetField("Bai" + n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Activator.CreateInstance(type));
-		return song.Take(steps).SelectMany(b => b).Select(c => "g" + (NoteOrder.IndexOf(c) + 1) + ".wav").ToList();
+		return (T)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Activator.CreateInstance(type));
 	}
+
+	/// <summary>The g-sample files of the first steps of song n as the scene's script writes it.</summary>
+	public static List<string> Notes(string scene, int n, int steps) =>
+		Written<string[]>(scene, "Bai" + n).Take(steps).SelectMany(b => b).Select(c => "g" + (NoteOrder.IndexOf(c) + 1) + ".wav").ToList();
 
 	public static float Y(int button) => GameObject.Find("Button" + button).transform.position.y;
 
@@ -58,5 +61,18 @@ static class Choi
 			Stage.Tap(n);
 		Stage.Wait(0.1f);
 		return tiles.Length;
+	}
+
+	/// <summary>Plays from the start until the lowest row with a black tile has two (a chord in hard mode).</summary>
+	public static int[] PlayToChord()
+	{
+		while (LowestBlack().Length != 2)
+		{
+			if (LowestBlack().Length == 0)
+				Stage.Wait(0.05f);
+			else
+				TapLowest();
+		}
+		return LowestBlack();
 	}
 }

@@ -46,14 +46,7 @@ public class FallingTilesTests
 	public void AChordInHardModeComesAsTwoBlackTilesThatBothNeedATap(string scene)
 	{
 		dynamic play = Choi.Load(scene, ("BaiChon", 1));
-		while (Choi.LowestBlack().Length != 2)
-		{
-			if (Choi.LowestBlack().Length == 0)
-				Stage.Wait(0.05f);
-			else
-				Choi.TapLowest();
-		}
-		int[] hai = Choi.LowestBlack();
+		int[] hai = Choi.PlayToChord();
 		Assert.Equal(2, play.MotHai[play.BienChay]);
 		Assert.Contains((hai[0] - 1) % 4 * 10 + (hai[1] - 1) % 4, new[] { 2, 3, 13 });
 
