@@ -35,7 +35,7 @@ public class BestScoreTests
 		Assert.True(play.CrScore > best);
 		Assert.Equal(best, PlayerPrefs.GetInt("HighScorePlay2"));
 		Assert.Equal("BEST SCORE: " + best, Stage.Text("EasyGO"));
-		Assert.Contains("audio finish", Host.Log.GetRange(truoc, Host.Log.Count - truoc));
+		Assert.Contains("audio finish", Choi.Since(truoc));
 	}
 
 	[Theory, InlineData(1, true), InlineData(2, false)]

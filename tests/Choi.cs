@@ -26,9 +26,12 @@ static class Choi
 	public static T Load<T>(params (string key, int value)[] prefs) where T : MonoBehaviour =>
 		(T)Load(typeof(T).Name.Replace("Script", ""), prefs);
 
+	/// <summary>The outside effects since the log held <paramref name="from"/> entries.</summary>
+	public static List<string> Since(int from) => Host.Log.GetRange(from, Host.Log.Count - from);
+
 	/// <summary>The files sounded since the log held <paramref name="from"/> entries.</summary>
 	public static List<string> Sounds(int from = 0) =>
-		Host.Log.Skip(from).Where(e => e.StartsWith("sound ")).Select(e => e.Substring(6)).ToList();
+		Since(from).Where(e => e.StartsWith("sound ")).Select(e => e.Substring(6)).ToList();
 
 	/// <summary>A field of the scene's script as written (a song Bai1.., a title TenBai1.., subject, body).</summary>
 	public static T Written<T>(string scene, string field)

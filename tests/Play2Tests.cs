@@ -41,7 +41,7 @@ public class Play2Tests
 		Stage.Wait(0.1f);
 		Assert.True(play.KetThuc);
 		Assert.Equal(new[] { "s11.wav", "s21.wav", "s31.wav" }, Choi.Sounds(truoc));
-		Assert.Contains("audio fail", Host.Log.Skip(truoc));
+		Assert.Contains("audio fail", Choi.Since(truoc));
 		Assert.Equal(100 * play.BienChay / play.DoDaiBai + "%", Stage.Text("ScoreGO"));
 		Sprite[] blink = new Sprite[7];
 		for (int i = 0; i < blink.Length; i++)

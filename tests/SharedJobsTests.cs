@@ -9,8 +9,6 @@ public class SharedJobsTests
 {
 	public static IEnumerable<object[]> Scenes => Stage.Scenes.Select(s => new object[] { s });
 
-	static List<string> Since(int from) => Host.Log.GetRange(from, Host.Log.Count - from);
-
 	[Theory, MemberData(nameof(Scenes))]
 	public void SceneSetupPicksTheSongModeAndSamples(string scene)
 	{
@@ -46,7 +44,7 @@ public class SharedJobsTests
 		Stage.Click("RePlay");
 		Assert.NotSame(play, Stage.Script);
 		Assert.Equal(ids, (int[])((dynamic)Stage.Script).s);
-		Assert.DoesNotContain(Since(truoc), e => e.StartsWith("load ") && e != "load scene " + scene || e.StartsWith("pool"));
+		Assert.DoesNotContain(Choi.Since(truoc), e => e.StartsWith("load ") && e != "load scene " + scene || e.StartsWith("pool"));
 		Assert.Equal(2, PlayerPrefs.GetInt("SoLanPlayNew"));
 
 		Choi.Load(scene, ("BaiChon", 1), ("Piano", 0));
@@ -89,7 +87,7 @@ public class SharedJobsTests
 		int truoc = Host.Log.Count;
 		Stage.Esc();
 		Assert.True(Stage.On("CanvasQuit"));
-		Assert.Equal(new[] { "audio click" }, Since(truoc));
+		Assert.Equal(new[] { "audio click" }, Choi.Since(truoc));
 		float t = Time.time;
 		Stage.Wait(1f);
 		Assert.Equal(t, Time.time);
@@ -129,7 +127,7 @@ public class SharedJobsTests
 
 		int truoc = Host.Log.Count;
 		Stage.Click("Home");
-		List<string> home = Since(truoc);
+		List<string> home = Choi.Since(truoc);
 		Assert.Equal(61, home.Count(e => e.StartsWith("unload g")));
 		Assert.Contains("release pool", home);
 		Assert.Equal("load scene Menu", home.Last());
@@ -152,7 +150,7 @@ public class SharedJobsTests
 			"java android.content.Intent().putExtra(android.content.Intent.EXTRA_TEXT, " + body + ")",
 			"java android.content.Intent.createChooser(android.content.Intent(), Share Via)",
 			"java com.unity3d.player.UnityPlayer.currentActivity.startActivity(android.content.Intent.createChooser(android.content.Intent(), Share Via))",
-		}, Since(truoc));
+		}, Choi.Since(truoc));
 
 		Stage.Click("Rate");
 		Assert.StartsWith("url market://details?id=", Host.Log.Last());
@@ -167,7 +165,7 @@ public class SharedJobsTests
 			("HighScorePlay3", 13), ("HighScorePlay4", 14), ("HighScorePlay5", 15));
 		int truoc = Host.Log.Count;
 		Stage.Click("Top");
-		List<string> top = Since(truoc);
+		List<string> top = Choi.Since(truoc);
 		Assert.Equal(Enumerable.Range(10, 6), top.Where(e => e.StartsWith("score ")).Select(e => int.Parse(e.Split(' ')[1])));
 		Assert.Equal(6, top.Where(e => e.StartsWith("score ")).Select(e => e.Split(' ')[2]).Distinct().Count());
 		Assert.Contains("leaderboards shown", top);
