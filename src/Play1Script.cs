@@ -143,8 +143,7 @@ public Sprite BlackS;
 	{
 
 
-		if (PlayerPrefs.GetInt("DaNoAds") == 0)
-			AdmobVNTIS._showBanner();
+		AdmobVNTIS._showBanner();
 		kthienqc = false;
 		// Easy mode moves tiles faster than hard mode. Both speeds scale with screen height
 		// relative to 1920 pixels, so on a 1080-pixel screen hard mode is 1400 * 1080 / 1920 =

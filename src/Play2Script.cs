@@ -463,8 +463,7 @@ public class Play2Script : MonoBehaviour
     /// </summary>
     void Start()
     {
-        if (PlayerPrefs.GetInt("DaNoAds") == 0)
-            AdmobVNTIS._showBanner();
+        AdmobVNTIS._showBanner();
         kthienqc = false;
         if (PlayerPrefs.GetInt("DaLogin") == 1)
         {

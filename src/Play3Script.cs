@@ -602,8 +602,7 @@ public class Play3Script : MonoBehaviour
 	/// </summary>
 	void Start()
 	{
-		if (PlayerPrefs.GetInt("DaNoAds") == 0)
-			AdmobVNTIS._showBanner();
+		AdmobVNTIS._showBanner();
 		kthienqc = false;
 		
 		if (PlayerPrefs.GetInt("EasyMode") == 1)

@@ -58,6 +58,7 @@ public class SharedJobsTests
 		foreach (int noAds in new[] { 0, 1 })
 		{
 			dynamic play = Choi.Load(scene, ("BaiChon", 1), ("DaNoAds", noAds));
+			Assert.Equal(1, Host.Log.Count(e => e == "ad banner"));
 			Stage.Tap(6);
 			Stage.Tap(5);
 			Assert.True(play.KetThuc);
@@ -74,7 +75,6 @@ public class SharedJobsTests
 					Assert.Equal(noAds == 0 && t > 1.3f ? 1 : 0, ads);
 			}
 			Assert.Equal(noAds == 0, waitSeen);
-			Assert.Equal(noAds == 0 ? 1 : 0, Host.Log.Count(e => e == "ad banner"));
 		}
 	}
 
