@@ -836,7 +836,7 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 					imx1 = gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS)
 					{
-						if (gox.transform.position.y > gox1.transform.position.y)
+						if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
 						{
 							Speed = 0;
 							KetThuc = true;
@@ -927,7 +927,7 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 					imx1 = gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS)
 					{
-						if (gox.transform.position.y > gox1.transform.position.y)
+						if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
 						{
 							Speed = 0;
 							KetThuc = true;
@@ -1007,7 +1007,7 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 					imx1 = gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS)
 					{
-						if (gox.transform.position.y > gox1.transform.position.y)
+						if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
 						{
 							Speed = 0;
 							KetThuc = true;
@@ -1087,7 +1087,7 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 					imx1 = gox1.GetComponent<Image>();
 					if (imx1.sprite == BlackS)
 					{
-						if (gox.transform.position.y > gox1.transform.position.y)
+						if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
 						{
 							Speed = 0;
 							KetThuc = true;
@@ -3369,7 +3369,7 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 		{
 			ClickS.Play();
 			// The Play Games platform is activated here before authenticating. The scores below
-			// are sent immediately, without waiting for the login callbacks.
+			// are sent, and the leaderboards shown, once the sign-in succeeds.
 			PlayGamesPlatform.Activate ();
 			PlayerPrefs.SetInt ("PlayGame", 1);
 
@@ -3378,41 +3378,30 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 						if (success)
 						{
 							PlayerPrefs.SetInt ("DaLogin", 1);
+
+							// Each mode's stored best goes to its own leaderboard. A missing key reports 0.
+							Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", (bool success) =>
+								{
+								});
+							Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", (bool success) =>
+								{
+				
+								});
+							Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", (bool success) =>
+								{
+								});
+							Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", (bool success) =>
+								{
+				
+								});
+							Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", (bool success) =>
+								{
+								});
+							Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", (bool success) =>
+								{
+								});
+							Social.ShowLeaderboardUI();
 						}
 					});
-
-			if (PlayerPrefs.GetInt ("DaLogin") == 0) {
-				Social.localUser.Authenticate ((bool success) => {
-					if (success) {
-						PlayerPrefs.SetInt ("DaLogin", 1);
-					}
-				});
-			}
-
-			// Each mode's stored best goes to its own leaderboard. A missing key reports 0.
-			Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", (bool success) =>
-						{
-						});
-			Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", (bool success) =>
-						{
-				
-						});
-					Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", (bool success) =>
-						{
-						});
-					Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", (bool success) =>
-						{
-				
-						});
-			Social.ShowLeaderboardUI();
-					Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", (bool success) =>
-						{
-						});
-					Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", (bool success) =>
-						{
-						});
-					Social.ShowLeaderboardUI();
-
-					Social.ShowLeaderboardUI();
 		}
 	}

@@ -427,25 +427,17 @@ public class Play2Script : MonoBehaviour
         Social.localUser.Authenticate(success =>
         {
             if (success)
-                PlayerPrefs.SetInt("DaLogin", 1);
-        });
-        if (PlayerPrefs.GetInt("DaLogin") == 0)
-        {
-            Social.localUser.Authenticate(success =>
             {
-                if (success)
-                    PlayerPrefs.SetInt("DaLogin", 1);
-            });
-        }
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", success => { });
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", success => { });
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", success => { });
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", success => { });
-        Social.ShowLeaderboardUI();
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", success => { });
-        Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", success => { });
-        Social.ShowLeaderboardUI();
-        Social.ShowLeaderboardUI();
+                PlayerPrefs.SetInt("DaLogin", 1);
+                Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_PLAY0", success => { });
+                Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_PLAY1", success => { });
+                Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_PLAY2", success => { });
+                Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_PLAY3", success => { });
+                Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_PLAY4", success => { });
+                Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_PLAY5", success => { });
+                Social.ShowLeaderboardUI();
+            }
+        });
     }
 
     void MoThanhTich(string khoa, bool datDieuKien, string maThanhTich)

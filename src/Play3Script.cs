@@ -546,7 +546,7 @@ public class Play3Script : MonoBehaviour
     }
 	/// <summary>
 	/// Activates the Play Games platform, marks that the player chose to use it, and tries to sign
-	/// in. It then reports all six saved best scores and opens the leaderboard screen.
+	/// in. Once signed in, it reports all six saved best scores and opens the leaderboard screen.
 	/// </summary>
 	public void TopClick()
 	{
@@ -561,38 +561,24 @@ public class Play3Script : MonoBehaviour
 				// DaLogin is saved only when a sign-in succeeds. Start and Awake use it to decide
 				// whether to report achievements.
 				PlayerPrefs.SetInt("DaLogin",1);
+
+				// The report results are not used. Each HighScorePlayN key goes to its matching
+				// leaderboard.
+				Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_0", (bool success) => {
+				});
+				Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_1", (bool success) => {
+				});
+				Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_2", (bool success) => {
+				});
+				Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_3", (bool success) => {
+				});
+				Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_4", (bool success) => {
+				});
+				Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_5", (bool success) => {
+				});
+				Social.ShowLeaderboardUI();
 			}
 		});
-		if (PlayerPrefs.GetInt("DaLogin") == 0)
-		{
-			Social.localUser.Authenticate((bool success) =>
-			{
-				if (success)
-				{
-					PlayerPrefs.SetInt("DaLogin",1);
-				}
-			});
-		}
-		
-		// The report results are not used. Each HighScorePlayN key goes to its matching
-		// leaderboard.
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay0"), "LEADERBOARD_ID_0", (bool success) => {
-		});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay1"), "LEADERBOARD_ID_1", (bool success) => {
-		});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay2"), "LEADERBOARD_ID_2", (bool success) => {
-		});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay3"), "LEADERBOARD_ID_3", (bool success) => {
-		});
-		Social.ShowLeaderboardUI();
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay4"), "LEADERBOARD_ID_4", (bool success) => {
-		});
-		Social.ReportScore(PlayerPrefs.GetInt("HighScorePlay5"), "LEADERBOARD_ID_5", (bool success) => {
-		});
-		
-		Social.ShowLeaderboardUI();
-		
-		Social.ShowLeaderboardUI();
 		
 	}
 	
@@ -1138,7 +1124,7 @@ public class Play3Script : MonoBehaviour
                     imx1 = gox1.GetComponent<Image>();
                     if (imx1.sprite == BlackS)
                     {
-                        if (gox.transform.position.y > gox1.transform.position.y)
+                        if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
                         {
                             Speed = 0;
                             KetThuc = true;
@@ -1215,7 +1201,7 @@ public class Play3Script : MonoBehaviour
                     imx1 = gox1.GetComponent<Image>();
                     if (imx1.sprite == BlackS)
                     {
-                        if (gox.transform.position.y > gox1.transform.position.y)
+                        if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
                         {
                             Speed = 0;
                             KetThuc = true;
@@ -1284,7 +1270,7 @@ public class Play3Script : MonoBehaviour
                     imx1 = gox1.GetComponent<Image>();
                     if (imx1.sprite == BlackS)
                     {
-                        if (gox.transform.position.y > gox1.transform.position.y)
+                        if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
                         {
                             Speed = 0;
                             KetThuc = true;
@@ -1352,7 +1338,7 @@ public class Play3Script : MonoBehaviour
                     imx1 = gox1.GetComponent<Image>();
                     if (imx1.sprite == BlackS)
                     {
-                        if (gox.transform.position.y > gox1.transform.position.y)
+                        if (gox.transform.position.y > gox1.transform.position.y && !KetThuc)
                         {
                             Speed = 0;
                             KetThuc = true;
