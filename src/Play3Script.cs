@@ -1078,14 +1078,14 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt6) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt6) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                // a counts this tap plus the columns already tapped in the same row. The row is
-                // cleared only when a reaches the number of taps that row needs.
-                if (a == MotHai[BienChay])
+                // demxem counts this tap plus the columns already tapped in the same row. The row
+                // is cleared only when demxem reaches the number of taps that row needs.
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1165,12 +1165,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1234,12 +1234,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt6) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt6) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1302,12 +1302,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt6) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt6) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1371,12 +1371,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt6) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt6) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1439,12 +1439,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1504,12 +1504,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt6) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt6) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1569,12 +1569,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt6) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt6) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1638,12 +1638,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt6) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt6) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1703,12 +1703,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1768,12 +1768,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt6) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt6) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1833,12 +1833,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt6) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt6) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1902,12 +1902,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt6) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt6) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -1967,12 +1967,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -2032,12 +2032,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt6) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt6) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -2097,12 +2097,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt6) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt6) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -2165,12 +2165,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt5 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt6) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt6) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -2230,12 +2230,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt6 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt7) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt7) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -2295,12 +2295,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt7 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt6) a++;
-                if (Kt8) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt6) demxem++;
+                if (Kt8) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
@@ -2360,12 +2360,12 @@ public class Play3Script : MonoBehaviour
                 imx.sprite = BlueS;
                 Kt8 = true;
                 CrScore++;
-                int a = 1;
-                if (Kt5) a++;
-                if (Kt6) a++;
-                if (Kt7) a++;
+                int demxem = 1;
+                if (Kt5) demxem++;
+                if (Kt6) demxem++;
+                if (Kt7) demxem++;
 
-                if (a == MotHai[BienChay])
+                if (demxem == MotHai[BienChay])
                 {
                     ChuyenMau();
                     KTPhim1 = false;
