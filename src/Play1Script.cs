@@ -358,19 +358,19 @@ public Sprite BlackS;
 		Image imi = ImageGO.GetComponent<Image>();
 		imi.sprite = RedS;
 
-		Text TME = GameObject.Find("TextMode").GetComponent<Text>();
+		Text textMode = GameObject.Find("TextMode").GetComponent<Text>();
 
 		// The mode decides which PlayerPrefs key holds the best score: HighScorePlay1 for hard,
 		// HighScorePlay0 for easy. Update then reads and writes that key.
 		if (PlayerPrefs.GetInt("EasyMode") == 0)
 		{
-			TME.text = "Tiles Hard";
+			textMode.text = "Tiles Hard";
 			HIGHSCORE = "HighScorePlay1";
 		}
 		else
 		{
 			HIGHSCORE = "HighScorePlay0";
-			TME.text = "Tiles Easy";
+			textMode.text = "Tiles Easy";
 		}
 
 
@@ -423,16 +423,16 @@ public Sprite BlackS;
 			// Random.Range with ints excludes the upper bound, so this draws from 1 to
 			// SoBaiUnlock. If no song is bought, the range is (1, 1), the result is 1, no song
 			// matches, and BaiDuocChon stays null.
-			int RDB3=UnityEngine.Random.Range(1,SoBaiUnlock+1);
-			int d=0;
-				// This walks the bought songs in order and takes the RDB3-th one. For example,
-				// with songs 2, 5 and 9 bought and RDB3 = 2, song 5 is chosen.
+			int ranbai=UnityEngine.Random.Range(1,SoBaiUnlock+1);
+			int dembai=0;
+				// This walks the bought songs in order and takes the ranbai-th one. For example,
+				// with songs 2, 5 and 9 bought and ranbai = 2, song 5 is chosen.
 				for (int i = 1; i < 16; i++)
 				{
 					if (PlayerPrefs.GetInt("Buy" + i.ToString()) == 1)
 					{
-					d += 1;
-					if (d == RDB3)
+					dembai += 1;
+					if (dembai == ranbai)
 					{
 						switch (i)
 						{
@@ -2506,8 +2506,8 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 				textnewbest = EasyGO.GetComponent<Text>();
 				textnewbest.text = "NEW BEST SCORE";
 				KTHighScore = true;
-				Text ST = ScoreGO.GetComponent<Text>();
-				ST.text = CrScore.ToString();
+				Text textScore = ScoreGO.GetComponent<Text>();
+				textScore.text = CrScore.ToString();
 				HSS.Play();
 
 
@@ -2519,8 +2519,8 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 				Text HSTEXT = EasyGO.GetComponent<Text>();
 				HSTEXT.text = "BEST SCORE: " + PlayerPrefs.GetInt(HIGHSCORE).ToString();
 
-				Text ST = ScoreGO.GetComponent<Text>();
-				ST.text = CrScore.ToString();
+				Text textScore = ScoreGO.GetComponent<Text>();
+				textScore.text = CrScore.ToString();
 				FailS.Play();
 			}
 
@@ -2623,25 +2623,25 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 			if (Time.time - TGPhim1 > TGGiuaHaiPhim)//neu 0.2s ma khong bam them phim nao nua
 			{
 				Speed = 0;
-				// 99999 is a start value above any on-screen y. If no black tile is found, vl
+				// 99999 is a start value above any on-screen y. If no black tile is found, vtmin
 				// stays 1 and Button1 blinks.
-				float vt = 99999;
-				int vl = 1;
+				float minY = 99999;
+				int vtmin = 1;
 				for (int i = 1; i < 21; i++)
 				{
 					gox = GameObject.Find("Button" + i.ToString());
 					imx = gox.GetComponent<Image>();
 					if (imx.sprite == BlackS)
 					{
-						if (gox.transform.position.y < vt)
+						if (gox.transform.position.y < minY)
 						{
-							vt = gox.transform.position.y;
-							vl = i;
+							minY = gox.transform.position.y;
+							vtmin = i;
 						}
 					}
 				}
 				KTPhim1 = false;
-				ButtonBiBlink = "Button" + vl.ToString();
+				ButtonBiBlink = "Button" + vtmin.ToString();
 				MauBiBlink = BlackS;
 				BDDemBlink = Time.time;
 				KTBlink = true;

@@ -750,18 +750,18 @@ public class Play3Script : MonoBehaviour
 		imi = ImageGO.GetComponent<Image>();
 		imi.sprite = RedS;
 		
-		Text textMODE = GameObject.Find("TextMode").GetComponent<Text>();
+		Text textMode = GameObject.Find("TextMode").GetComponent<Text>();
 		// Hard mode saves its best under HighScorePlay5 and easy mode under HighScorePlay4. These
 		// are the same keys TopClick sends to leaderboards 4 and 5.
 		if (PlayerPrefs.GetInt("EasyMode") == 0)
 		{
-			textMODE.text = "Tiles Hard";
+			textMode.text = "Tiles Hard";
 			HIGHSCORE = "HighScorePlay5";
 		}
 		else
 		{
 			HIGHSCORE = "HighScorePlay4";
-			textMODE.text = "Tiles Easy";
+			textMode.text = "Tiles Easy";
 		}
 		
 		
@@ -809,14 +809,14 @@ public class Play3Script : MonoBehaviour
 			// The upper bound is exclusive, so ranbai is 1 to SoBaiUnlock. For example, with 3
 			// songs unlocked it is 1, 2 or 3.
 			int ranbai = Random.Range(1, SoBaiUnlock+1);
-			int dembai1 = 0;
+			int dembai = 0;
 			for (int i=1; i<20; i++)
 			{
 				if (PlayerPrefs.GetInt("Buy"+i.ToString()) == 1)
 				{
-					dembai1++;
+					dembai++;
 					
-					if (dembai1 == ranbai){
+					if (dembai == ranbai){
 						switch (i){
 							case 1:BaiDuocChon = Bai1;textSong.text = TenBai1;break;
 							case 2:BaiDuocChon = Bai2;textSong.text = TenBai2;break;
