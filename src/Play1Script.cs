@@ -580,10 +580,10 @@ public Sprite BlackS;
 		Application.targetFrameRate = 90;
 		s = new int[61];
 		p = new int[61];
-		string Piano = "s";
+		string loaiDan = "s";
 		if (PlayerPrefs.GetInt("Piano") == 0)
 		{
-			Piano = "g";
+			loaiDan = "g";
 		}
 
 
@@ -596,9 +596,9 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 			for (int i = 0; i < 61; i++)
 			{
 				// The files are numbered from 1 but stored from index 0. For example, s[0] holds
-				// the sample Piano + "1.wav", and the chosen prefix ("s" or "g") picks the
+				// the sample loaiDan + "1.wav", and the chosen prefix ("s" or "g") picks the
 				// instrument set.
-				s[i] = AndroidNativeAudio.load (Piano + (i + 1).ToString () + ".wav", false, null);
+				s[i] = AndroidNativeAudio.load (loaiDan + (i + 1).ToString () + ".wav", false, null);
 				PlayerPrefs.SetInt ("InitSound" + i.ToString (), s [i]);
 			}
 		PlayerPrefs.SetInt ("DaLoadSound", 1);

@@ -863,12 +863,12 @@ public class Play3Script : MonoBehaviour
 		// counts notes by the letter length of each row.
 		for (int i = 0; i < BaiDuocChon.Length; i++)
 		{
-			string xx = "";
+			string tam = "";
 			for (int j = 0; j < BaiDuocChon[i].Length; j++)
 			{
-				xx += CharToNum(BaiDuocChon[i][j]);
+				tam += CharToNum(BaiDuocChon[i][j]);
 			}
-			BaiDuocChon[i] = xx;
+			BaiDuocChon[i] = tam;
 		}
 		
 		// The order of the AudioSource components on this object sets which is the click, finish,
@@ -912,8 +912,8 @@ public class Play3Script : MonoBehaviour
 		
 		// The piano setting picks the file prefix. 0 selects the "g" set and anything else the "s"
 		// set, giving files such as s1.wav to s61.wav.
-		string HT = "s";
-		if (PlayerPrefs.GetInt("Piano") == 0) {HT = "g";}
+		string loaiDan = "s";
+		if (PlayerPrefs.GetInt("Piano") == 0) {loaiDan = "g";}
 		
 		// The 61 sounds are loaded into a 16-voice pool only when DaLoadSound is 0. After that the
 		// handles are read back from PlayerPrefs, so a replay of this scene does not load them
@@ -924,7 +924,7 @@ public class Play3Script : MonoBehaviour
 			for (int i=0; i<61; i++)
 			{
 				// Sound index i loads file number i+1, so code "00" plays file 1.
-				s[i] = AndroidNativeAudio.load(HT + (i+1).ToString() + ".wav", false);
+				s[i] = AndroidNativeAudio.load(loaiDan + (i+1).ToString() + ".wav", false);
 				PlayerPrefs.SetInt("InitSound" + i.ToString(),s[i]);
 			}
 			PlayerPrefs.SetInt("DaLoadSound",1);
@@ -958,17 +958,17 @@ public class Play3Script : MonoBehaviour
 		if (RanDArray[100] == 2) {RanDArray[100] = 1;}
 		if (RanDArray[99] == 1) {RanDArray[100] = 3;}
 		
-        GameObject zz = GameObject.Find("Button100");
-        GameObject zz1 = GameObject.Find("Button20");
+        GameObject nutDuoi = GameObject.Find("Button100");
+        GameObject nutTren = GameObject.Find("Button20");
         
         // kcc is the vertical distance from Button100 to Button20. kc, below, is the distance
         // between two rows, Button5 above Button1.
-        kcc =  zz1.transform.position.y - zz.transform.position.y;
+        kcc =  nutTren.transform.position.y - nutDuoi.transform.position.y;
 		
-		zz = GameObject.Find("Button1");
-		Vt3Day1 = zz.transform.position;
-		zz1 = GameObject.Find("Button5");
-		kc = zz1.transform.position.y - zz.transform.position.y;
+		nutDuoi = GameObject.Find("Button1");
+		Vt3Day1 = nutDuoi.transform.position;
+		nutTren = GameObject.Find("Button5");
+		kc = nutTren.transform.position.y - nutDuoi.transform.position.y;
 		
 		// DoDaiMin ends up as the shortest length among songs 1 to 7, starting from 9999.
 		if (DoDaiMin > Bai1.Length)
