@@ -2457,14 +2457,14 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 		p[30] = AndroidNativeAudio.play(s[30], 1f, -1.0f, 1, 0, 1f);
 	}
 
-	void BlinkB(string BtBl, Sprite Colo)
+	void BlinkB(string tenNut, Sprite mau)
 	{
-		bti = GameObject.Find(BtBl);
+		bti = GameObject.Find(tenNut);
 		imi = bti.GetComponent<Image>();
 
 
 		// This alternates every 0.1 s: Time.time * 10 truncated to an int flips parity each tenth
-		// of a second. At 1.25 s, 12 is even, so the tile shows Colo; at 1.35 s, 13 is odd, so it
+		// of a second. At 1.25 s, 12 is even, so the tile shows mau; at 1.35 s, 13 is odd, so it
 		// shows RedS.
 		if ((int)(Time.time * 10) % 2 == 1)
 		{
@@ -2472,7 +2472,7 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 		}
 		else
 		{
-			imi.sprite = (Colo);
+			imi.sprite = mau;
 		}
 	}
 

@@ -902,16 +902,16 @@ public class Play2Script : MonoBehaviour
         p[30] = AndroidNativeAudio.play(s[30], 1f, -1f, 1, 0, 1f);
     }
 
-    void BlinkB(string BtBl, Sprite Colo)
+    void BlinkB(string tenNut, Sprite mau)
     {
-        bti = GameObject.Find(BtBl);
+        bti = GameObject.Find(tenNut);
         imi = bti.GetComponent<Image>();
         // Time.time*10 truncated and taken mod 2 switches every 0.1 s between red and the given
         // sprite.
         if ((int)(Time.time * 10f) % 2 == 1)
             imi.sprite = RedS;
         else
-            imi.sprite = Colo;
+            imi.sprite = mau;
     }
 
     void Update()

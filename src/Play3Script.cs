@@ -2485,9 +2485,9 @@ public class Play3Script : MonoBehaviour
     /// Switches the named tile between red and the given sprite. It is called every frame while
     /// KTBlink is true.
     /// </summary>
-    void BlinkB(string BtBl, Sprite Colo)
+    void BlinkB(string tenNut, Sprite mau)
     {
-        bti = GameObject.Find(BtBl);
+        bti = GameObject.Find(tenNut);
         imi = bti.GetComponent<Image>();
         // Time.time*10 counts tenths of a second, so the tile switches between red and its own
         // colour every 0.1 s.
@@ -2497,7 +2497,7 @@ public class Play3Script : MonoBehaviour
         }
         else
         {
-            imi.sprite = Colo;
+            imi.sprite = mau;
         }
     }
 
