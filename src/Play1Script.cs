@@ -385,25 +385,10 @@ public Sprite BlackS;
 
 		// One black tile is placed in each of the four starting groups (Button6, 11, 14 and 20).
 		// These match the first four single-tap steps set by Init.
-		int dem = 6;
-		btj = GameObject.Find("Button" + dem.ToString());
-		Image imj = btj.GetComponent<Image>();
-		imj.sprite = BlackS;
-
-		dem = 11;
-		btj = GameObject.Find("Button" + dem.ToString());
-		imj = btj.GetComponent<Image>();
-		imj.sprite = BlackS;
-
-		dem = 14;
-		btj = GameObject.Find("Button" + dem.ToString());
-		imj = btj.GetComponent<Image>();
-		imj.sprite = BlackS;
-
-		dem = 20;
-		btj = GameObject.Find("Button" + dem.ToString());
-		imj = btj.GetComponent<Image>();
-		imj.sprite = BlackS;
+		GameObject.Find("Button6").GetComponent<Image>().sprite = BlackS;
+		GameObject.Find("Button11").GetComponent<Image>().sprite = BlackS;
+		GameObject.Find("Button14").GetComponent<Image>().sprite = BlackS;
+		GameObject.Find("Button20").GetComponent<Image>().sprite = BlackS;
 
 
 

@@ -776,25 +776,10 @@ public class Play3Script : MonoBehaviour
 		
 		// The four starting black tiles are Buttons 6, 11, 14 and 20, one per row, in the order
 		// the rows are played.
-		int xx6 = 6;
-		GameObject bt6 = GameObject.Find("Button" + xx6.ToString());
-		Image imgo = bt6.GetComponent<Image>();
-		imgo.sprite = BlackS;
-		
-		xx6 = 11;
-		bt6 = GameObject.Find("Button" + xx6.ToString());
-		imgo = bt6.GetComponent<Image>();
-		imgo.sprite = BlackS;
-		
-		xx6 = 14;
-		bt6 = GameObject.Find("Button" + xx6.ToString());
-		imgo = bt6.GetComponent<Image>();
-		imgo.sprite = BlackS;
-		
-		xx6 = 20;
-		bt6 = GameObject.Find("Button" + xx6.ToString());
-		imgo = bt6.GetComponent<Image>();
-		imgo.sprite = BlackS;
+		GameObject.Find("Button6").GetComponent<Image>().sprite = BlackS;
+		GameObject.Find("Button11").GetComponent<Image>().sprite = BlackS;
+		GameObject.Find("Button14").GetComponent<Image>().sprite = BlackS;
+		GameObject.Find("Button20").GetComponent<Image>().sprite = BlackS;
 		
 		// BaiChon 0 means a random pick among the unlocked songs. Songs are counted by their Buy1
 		// to Buy19 keys, and the n-th unlocked one is chosen.
