@@ -3339,15 +3339,15 @@ if (PlayerPrefs.GetInt ("DaLoadSound") == 0) {
 			// finished.
 			yield return new WaitForEndOfFrame();
 			AndroidJavaClass intentClass = new AndroidJavaClass ("android.content.Intent");
-			AndroidJavaObject intentObject = new AndroidJavaObject ("android.content.Intent", new object[0]);
-			intentObject.Call<AndroidJavaObject> ("setAction", new object[]{ intentClass.GetStatic<string> ("ACTION_SEND") });
-			intentObject.Call<AndroidJavaObject> ("setType", new object[]{ "text/plain" });
-			intentObject.Call<AndroidJavaObject> ("putExtra", new object[]{ intentClass.GetStatic<string> ("EXTRA_SUBJECT"), subject });
-			intentObject.Call<AndroidJavaObject> ("putExtra", new object[]{ intentClass.GetStatic<string> ("EXTRA_TEXT"),body });
+			AndroidJavaObject intentObject = new AndroidJavaObject ("android.content.Intent");
+			intentObject.Call<AndroidJavaObject> ("setAction", intentClass.GetStatic<string> ("ACTION_SEND"));
+			intentObject.Call<AndroidJavaObject> ("setType", "text/plain");
+			intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_SUBJECT"), subject);
+			intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_TEXT"),body);
 			AndroidJavaClass unity = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject> ("currentActivity");
 			// The chooser lets the user pick an app. It is started from Unity's current activity.
-			AndroidJavaObject jChooser = intentClass.CallStatic<AndroidJavaObject> ("createChooser", new object[]{ intentObject, "Share Via" });
+			AndroidJavaObject jChooser = intentClass.CallStatic<AndroidJavaObject> ("createChooser", intentObject, "Share Via");
 			currentActivity.Call ("startActivity", jChooser);
 		}
 		public void TopClick()
