@@ -15,7 +15,6 @@ public Sprite BlackS;
 	public Sprite RedS;
 	public Sprite GreenS;
 	GameObject bti;//bien tam
-	GameObject btj;//bien tam
 	GameObject ImageGO;
 	GameObject TextGO;
 	GameObject EasyGO;
